@@ -1,0 +1,5 @@
+namespace QuaviNia.XTime.Tool.Localization;
+
+public class ToolResource
+{
+}
