@@ -1,22 +1,22 @@
 using HeaderSignIn;
-using Microsoft.AspNetCore.Builder;
-using Microsoft.Extensions.DependencyInjection;
+using Microsoft.AspNetCore.Authentication;
+using Microsoft.AspNetCore.Authorization;
 using QuaviNia.XTime.Tool;
-using Volo.Abp;
 using Volo.Abp.Modularity;
 
 var builder = WebApplication.CreateBuilder(args);
-builder.Services.AddApplication<ToolHttpApiHostModule>();
-builder.Services.AddHeaderSignIn();
+var abp = builder.Services.AddApplication<ToolHttpApiHostModule>();
+builder.Services.AddAuthentication("Header").AddScheme<AuthenticationSchemeOptions, HeaderAuthenticationHandler>("Header", null);
+builder.Services.AddSingleton<IAuthorizationPolicyProvider, PermissionPolicyProvider>();
 
 var app = builder.Build();
 app.UseAuthentication();
 app.UseAuthorization();
 app.MapControllers();
-app.Services.GetRequiredService<IAbpApplicationWithExternalServiceProvider>().Initialize(app.Services);
+abp.Initialize(app.Services);
 app.Run();
 
-[DependsOn(typeof(ToolHttpApiModule))]
+[DependsOn(typeof(ToolHttpApiModule), typeof(ToolApplicationModule))]
 public class ToolHttpApiHostModule : AbpModule
 {
 }

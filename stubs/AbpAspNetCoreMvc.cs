@@ -1,14 +1,9 @@
-/*
- * Stand-in for Volo.Abp.AspNetCore.Mvc (not served here): the controller base and the module that
- * adds MVC, binds complex inputs of writing actions from the body, answers invalid input with 400
- * and an IHasHttpStatusCode exception with its status.
- */
+// Stand-in for Volo.Abp.AspNetCore.Mvc (not served here).
 using System;
 using System.Linq;
 using System.Reflection;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.ApplicationModels;
-using Microsoft.AspNetCore.Mvc.ApplicationParts;
 using Microsoft.AspNetCore.Mvc.Filters;
 using Microsoft.AspNetCore.Mvc.ModelBinding;
 using Microsoft.Extensions.DependencyInjection;
@@ -39,12 +34,9 @@ public class AbpMvcConvention : IActionModelConvention, IActionFilter
 {
     public void Apply(ActionModel action)
     {
-        if (!action.Attributes.Any(a => a is HttpGetAttribute || a is HttpDeleteAttribute))
+        foreach (var parameter in action.Parameters.Where(p => p.ParameterType.IsClass && !action.Attributes.Any(a => a is HttpGetAttribute or HttpDeleteAttribute)))
         {
-            foreach (var parameter in action.Parameters.Where(p => p.ParameterType.IsClass))
-            {
-                parameter.BindingInfo = new BindingInfo { BindingSource = BindingSource.Body };
-            }
+            parameter.BindingInfo = new BindingInfo { BindingSource = BindingSource.Body };
         }
     }
 
@@ -70,7 +62,7 @@ public static class AbpMvcBuilderExtensions
 {
     public static void AddApplicationPartIfNotExists(this IMvcBuilder mvcBuilder, Assembly assembly)
     {
-        if (mvcBuilder.PartManager.ApplicationParts.OfType<AssemblyPart>().All(p => p.Assembly != assembly))
+        if (mvcBuilder.PartManager.ApplicationParts.All(p => p.Name != assembly.GetName().Name))
         {
             mvcBuilder.AddApplicationPart(assembly);
         }

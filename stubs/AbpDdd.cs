@@ -1,7 +1,4 @@
-/*
- * Stand-in for Volo.Abp.Ddd.Application.Contracts and Volo.Abp.Ddd.Domain, which the registries
- * here do not serve: the paging DTOs and the not-found exception that answers 404.
- */
+// Stand-in for Volo.Abp.Ddd.Application.Contracts and .Ddd.Domain (not served here).
 using System;
 using System.Collections.Generic;
 using Volo.Abp.ExceptionHandling;
@@ -11,33 +8,21 @@ namespace Volo.Abp.Application.Dtos
     public class PagedResultRequestDto
     {
         public int SkipCount { get; set; }
-
         public int MaxResultCount { get; set; } = 10;
     }
 
-    public class PagedResultDto<T>
+    public class PagedResultDto<T>(long totalCount, IReadOnlyList<T> items)
     {
-        public PagedResultDto(long totalCount, IReadOnlyList<T> items)
-        {
-            TotalCount = totalCount;
-            Items = items;
-        }
-
-        public long TotalCount { get; set; }
-
-        public IReadOnlyList<T> Items { get; set; }
+        public long TotalCount { get; set; } = totalCount;
+        public IReadOnlyList<T> Items { get; set; } = items;
     }
 }
 
 namespace Volo.Abp.Domain.Entities
 {
-    public class EntityNotFoundException : AbpException, IHasHttpStatusCode
+    public class EntityNotFoundException(Type entityType, object id)
+        : AbpException($"{entityType.Name} {id} not found."), IHasHttpStatusCode
     {
-        public EntityNotFoundException(Type entityType, object id)
-            : base($"{entityType.Name} {id} was not found.")
-        {
-        }
-
         public int HttpStatusCode => 404;
     }
 }

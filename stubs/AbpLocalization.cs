@@ -1,7 +1,4 @@
-/*
- * Stand-in for Volo.Abp.Localization (not served here): the options that keep each resource type
- * with its base types, and the shared UI resource.
- */
+// Stand-in for Volo.Abp.Localization (not served here).
 using System;
 using System.Collections.Generic;
 
@@ -9,7 +6,13 @@ namespace Volo.Abp.Localization
 {
     public class AbpLocalizationOptions
     {
-        public Dictionary<Type, LocalizationResource> Resources { get; } = new();
+        public LocalizationResourceDictionary Resources { get; } = new();
+    }
+
+    public class LocalizationResourceDictionary : Dictionary<Type, LocalizationResource>
+    {
+        public LocalizationResource Get<TResource>() =>
+            TryGetValue(typeof(TResource), out var resource) ? resource : this[typeof(TResource)] = new();
     }
 
     public class LocalizationResource : List<Type>
@@ -18,14 +21,6 @@ namespace Volo.Abp.Localization
         {
             AddRange(types);
             return this;
-        }
-    }
-
-    public static class LocalizationResourceExtensions
-    {
-        public static LocalizationResource Get<TResource>(this Dictionary<Type, LocalizationResource> resources)
-        {
-            return resources.TryGetValue(typeof(TResource), out var resource) ? resource : resources[typeof(TResource)] = new();
         }
     }
 }

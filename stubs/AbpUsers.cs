@@ -1,7 +1,4 @@
-/*
- * Stand-in for Volo.Abp.Security's current user, which the registries here do not serve: the
- * caller's id, read from the NameIdentifier claim of the request's principal.
- */
+// Stand-in for the current user of Volo.Abp.Security (not served here).
 using System;
 using System.Security.Claims;
 using Microsoft.AspNetCore.Http;
@@ -14,14 +11,7 @@ public interface ICurrentUser
     Guid? Id { get; }
 }
 
-public class CurrentUser : ICurrentUser, ITransientDependency
+public class CurrentUser(IHttpContextAccessor httpContextAccessor) : ICurrentUser, ITransientDependency
 {
-    private readonly IHttpContextAccessor _httpContextAccessor;
-
-    public CurrentUser(IHttpContextAccessor httpContextAccessor)
-    {
-        _httpContextAccessor = httpContextAccessor;
-    }
-
-    public Guid? Id => Guid.TryParse(_httpContextAccessor.HttpContext?.User.FindFirstValue(ClaimTypes.NameIdentifier), out var id) ? id : null;
+    public Guid? Id => Guid.TryParse(httpContextAccessor.HttpContext?.User.FindFirstValue(ClaimTypes.NameIdentifier), out var id) ? id : null;
 }

@@ -1,42 +1,70 @@
-using System;
-using System.IO;
-using System.Net;
-using System.Net.Http;
 using System.Net.Http.Json;
-using System.Text.Json;
-using System.Threading.Tasks;
+using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
+using QuaviNia.XTime.Tool.Tool;
 using Xunit;
+using static System.Net.HttpStatusCode;
 
 namespace QuaviNia.XTime.Tool.Tests;
 
 public class ApiTests : IDisposable
 {
-    private static readonly string UserId = Guid.NewGuid().ToString();
+    private const string Tools = "api/tool/admin/tools", Records = "api/tool/app/record-datas", Days = "api/tool/app/record-day-statistics";
+    private static readonly Guid UserId = Guid.NewGuid(), ToolId = Guid.NewGuid();
 
     private readonly WebApplicationFactory<Program> _factory = new WebApplicationFactory<Program>()
         .WithWebHostBuilder(b => b.UseSetting("ConnectionStrings:Default", $"Data Source={Path.GetTempFileName()}"));
 
     public void Dispose() => _factory.Dispose();
 
-    private HttpClient Client(string userId = null, string permissions = "")
+    private async Task<JsonNode> Call(string url, object body = null, string permissions = "Tool.Admin.Tools,Tool.Admin.Tools.Create,Tool.Admin.Tools.Update", System.Net.HttpStatusCode status = OK, string method = null, string userId = null)
     {
-        var client = _factory.CreateClient();
-        if (userId != null)
-        {
-            client.DefaultRequestHeaders.Add("X-User-Id", userId);
-            client.DefaultRequestHeaders.Add("X-Permissions", permissions);
-        }
-        return client;
+        var request = new HttpRequestMessage(new HttpMethod(method ?? (body == null ? "GET" : "POST")), url) { Content = JsonContent.Create(body) };
+        request.Headers.Add("X-User-Id", userId ?? UserId.ToString());
+        request.Headers.Add("X-Permissions", permissions);
+        var response = await _factory.CreateClient().SendAsync(request);
+        Assert.Equal(status, response.StatusCode);
+        var text = await response.Content.ReadAsStringAsync();
+        return status == OK && text != "" ? JsonNode.Parse(text) : null;
+    }
+
+    private async Task<Guid> CreateToolAsync(string name) => (Guid)(await Call(Tools, new { name }))["id"];
+
+    private async Task SeedDaysAsync(params int[] daysAgo)
+    {
+        var db = _factory.Services.CreateScope().ServiceProvider.GetRequiredService<ToolDbContext>();
+        db.RecordDatas.AddRange(daysAgo.Select(d => new RecordDatas { ToolId = ToolId, Value = 2, CreationTime = DateTime.Today.AddDays(-d) }));
+        await db.SaveChangesAsync();
     }
 
     [Fact]
     public async Task Sample_AnswersAnyone_AuthorizedOnlySignedIn()
     {
-        var sample = await Client().GetFromJsonAsync<JsonElement>("api/Tool/sample");
-        Assert.Equal(JsonValueKind.Null, sample.GetProperty("userId").ValueKind);
-        Assert.Equal(HttpStatusCode.Unauthorized, (await Client().GetAsync("api/Tool/sample/authorized")).StatusCode);
-        sample = await Client(UserId).GetFromJsonAsync<JsonElement>("api/Tool/sample/authorized");
-        Assert.Equal(UserId, sample.GetProperty("userId").GetString());
+        Assert.Null((await Call("api/Tool/sample", userId: ""))["userId"]);
+        await Call("api/Tool/sample/authorized", status: Unauthorized, userId: "");
+        Assert.Equal(UserId, (Guid)(await Call("api/Tool/sample/authorized"))["userId"]);
+    }
+
+    [Fact]
+    public async Task AdminTools_CreateUpdatePageRead_RefuseWhatTheyMust()
+    {
+        await Call(Tools, new { name = "Tea" }, "Tool.Admin.Tools", Forbidden);
+        await Call(Tools, new { description = "cups" }, status: BadRequest);
+        var id = await CreateToolAsync("Water");
+        await CreateToolAsync("Coffee");
+        await Call($"{Tools}?id={id}", new { name = "Tea" }, method: "PUT");
+        Assert.Equal("Coffee", (string)(await Call($"{Tools}/page"))["items"][0]["name"]);
+        Assert.Equal("Tea", (string)(await Call($"{Tools}/{id}"))["name"]);
+    }
+
+    [Fact]
+    public async Task PublicTools_PageAndRead_ForAnyone()
+    {
+        var id = await CreateToolAsync("Water");
+        await CreateToolAsync("Coffee");
+        Assert.Equal("Water", (string)(await Call("api/tool/public/tools/page?skipCount=1"))["items"][0]["name"]);
+        Assert.Equal(id, (Guid)(await Call($"api/tool/public/tools/{id}"))["id"]);
+        await Call($"api/tool/public/tools/{ToolId}", status: NotFound);
     }
 }

@@ -1,20 +1,21 @@
+using System;
 using System.Threading.Tasks;
 using Volo.Abp.DependencyInjection;
 using Volo.Abp.Users;
 
 namespace QuaviNia.XTime.Tool.Samples;
 
-public class SampleAppService : ISampleAppService, ITransientDependency
+public interface ISampleAppService
 {
-    private readonly ICurrentUser _currentUser;
+    Task<SampleDto> GetAsync();
+}
 
-    public SampleAppService(ICurrentUser currentUser)
-    {
-        _currentUser = currentUser;
-    }
+public class SampleDto
+{
+    public Guid? UserId { get; set; }
+}
 
-    public Task<SampleDto> GetAsync()
-    {
-        return Task.FromResult(new SampleDto { UserId = _currentUser.Id });
-    }
+public class SampleAppService(ICurrentUser currentUser) : ISampleAppService, ITransientDependency
+{
+    public Task<SampleDto> GetAsync() => Task.FromResult(new SampleDto { UserId = currentUser.Id });
 }

@@ -8,7 +8,6 @@ public class ToolsCreateRequestDto
 {
     [Required]
     public string Name { get; set; }
-
     public string Description { get; set; }
 }
 

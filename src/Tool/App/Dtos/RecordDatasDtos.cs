@@ -6,14 +6,12 @@ namespace QuaviNia.XTime.Tool.Tool.App.Dtos;
 public class RecordDatasCreateRequestDto
 {
     public Guid ToolId { get; set; }
-
     public decimal Value { get; set; }
 }
 
 public class RecordDatasCreateResponseDto : RecordDatasCreateRequestDto
 {
     public Guid Id { get; set; }
-
     public DateTime CreationTime { get; set; }
 }
 
@@ -29,17 +27,13 @@ public class RecordDatasPageRequestDto : PagedResultRequestDto
 public class TodayStatisticsDto
 {
     public int Hour { get; set; }
-
     public int Count { get; set; }
-
     public decimal Total { get; set; }
 }
 
-public class RecordDayStatisticsPageRequestDto : PagedResultRequestDto
+public class RecordDayStatisticsPageRequestDto : RecordDatasPageRequestDto
 {
     public Guid? UserId { get; set; }
-
-    public Guid? ToolId { get; set; }
 }
 
 public class RecordDayStatisticsContinuousPageRequestDto : RecordDayStatisticsPageRequestDto
@@ -49,25 +43,17 @@ public class RecordDayStatisticsContinuousPageRequestDto : RecordDayStatisticsPa
 public class RecordDayStatisticsPageResponseDto
 {
     public Guid UserId { get; set; }
-
     public Guid ToolId { get; set; }
-
     public DateTime Date { get; set; }
-
     public int Count { get; set; }
-
     public decimal Total { get; set; }
 }
 
 public class RecordDayStatisticsContinuousPageResponseDto
 {
     public Guid UserId { get; set; }
-
     public Guid ToolId { get; set; }
-
     public DateTime StartDate { get; set; }
-
     public DateTime EndDate { get; set; }
-
     public int Days { get; set; }
 }

@@ -1,8 +1,6 @@
-using Volo.Abp.Application.Dtos;
-
 namespace QuaviNia.XTime.Tool.Tool.Public.Dtos;
 
-public class ToolsPageRequestDto : PagedResultRequestDto
+public class ToolsPageRequestDto : Admin.Dtos.ToolsPageRequestDto
 {
 }
 
