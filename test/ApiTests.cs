@@ -67,4 +67,45 @@ public class ApiTests : IDisposable
         Assert.Equal(id, (Guid)(await Call($"api/tool/public/tools/{id}"))["id"]);
         await Call($"api/tool/public/tools/{ToolId}", status: NotFound);
     }
+
+    [Fact]
+    public async Task Records_AddPageDelete_OnlyTheCallersOwn()
+    {
+        var toolId = await CreateToolAsync("Water");
+        var otherId = Guid.NewGuid().ToString();
+        await Call(Records, new { toolId = ToolId }, status: NotFound);
+        var own = await Call(Records, new { toolId });
+        var others = await Call(Records, new { toolId }, userId: otherId);
+        await Call($"{Records}/{others["id"]}", method: "DELETE");
+        Assert.Equal(1, (int)(await Call($"{Records}/page", userId: otherId))["totalCount"]);
+        await Call($"{Records}/{own["id"]}", method: "DELETE");
+        Assert.Equal(0, (int)(await Call($"{Records}/page"))["totalCount"]);
+    }
+
+    [Fact]
+    public async Task TodayStatistics_OneRowPerHour()
+    {
+        var toolId = await CreateToolAsync("Water");
+        foreach (var value in new[] { 250, 300 }) await Call(Records, new { toolId, value });
+        var row = (await Call($"{Records}/today-statistics/{toolId}")).AsArray().Single();
+        Assert.Equal((DateTime.Now.Hour, 2, 550m), ((int)row["hour"], (int)row["count"], (decimal)row["total"]));
+    }
+
+    [Fact]
+    public async Task DayStatistics_OneRowPerUserToolAndDay_Filtered()
+    {
+        await SeedDaysAsync(0, 0, 1);
+        var page = await Call($"{Days}/page");
+        Assert.Equal((2, 2, 4m), ((int)page["totalCount"], (int)page["items"][0]["count"], (decimal)page["items"][0]["total"]));
+        Assert.Equal(0, (int)(await Call($"{Days}/page?toolId={UserId}"))["totalCount"]);
+    }
+
+    [Fact]
+    public async Task ContinuousDates_FoldConsecutiveDaysIntoRuns()
+    {
+        await SeedDaysAsync(5, 2, 1, 0);
+        var runs = (await Call($"{Days}/page-continuous"))["items"].AsArray();
+        Assert.Equal(new[] { 3, 1 }, runs.Select(r => (int)r["days"]));
+        Assert.Equal(DateTime.Today.AddDays(-2), (DateTime)runs[0]["startDate"]);
+    }
 }
