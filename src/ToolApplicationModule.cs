@@ -1,7 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
-using Volo.Abp;
 using QuaviNia.XTime.Tool.Tool;
+using Volo.Abp;
 using Volo.Abp.Modularity;
 
 namespace QuaviNia.XTime.Tool;
